@@ -1,0 +1,23 @@
+using Quantum.FrameWorkCore.WebUI.AttributeTool;
+using SCM.Contract.ConvertValue.Mobile;
+using System.Collections.Generic;
+
+namespace SCM.Contract.Mobile.IService.ConvertValue
+{
+    public class ConvertWeightUnit : IConvertWeightUnit, IConvertValue
+    {
+        /// <summary>
+        /// Static table shared by every instance and call; callers that modify the returned
+        /// dictionary change it for all.
+        /// </summary>
+        private static Dictionary<string, string> dic = new Dictionary<string, string>
+            {
+                {"1","千克" }
+            };
+
+        public Dictionary<string, string> GetConvertDictionary(string param)
+        {
+            return dic;
+        }
+    }
+}
