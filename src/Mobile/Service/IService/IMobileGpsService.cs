@@ -1,9 +1,7 @@
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
-using SCM.Common.Mq;
 using SCM.Contract.ConvertValue;
 using SCM.Mobile.DTO;
 using SCM.Mobile.DTO.Edit;
-using SCM.Mobile.DTO.ModelDTO.Options;
 using SCM.Mobile.DTO.Model;
 using SCM.Mobile.DTO.Gps;
 using SCM.Mobile.DTO.Param;

@@ -1,4 +1,3 @@
-using Quantum.FrameWorkCore.Model.Dto;
 using SCM.Mobile.DTO.Model;
 using System.Linq.Expressions;
 using SCM.Mobile.DTO.Version;

@@ -1,4 +1,5 @@
 using Quantum.FrameWorkCore.UserSession;
+using Quantum.FrameWorkCore.Utility;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
 using SCM.Contract.ConvertValue.Mobile;
 using SCM.Contract.ConvertValue.RoleManage;

@@ -23,7 +23,7 @@ namespace SCM.Contract.Mobile.IService.Validation
             containerBuilder.RegisterType<TruckValidation>().Keyed<IOpenApiValidation>(ValidationType.Truck);
             // Temperature has its own key, which points to the temperature-filtered lookup rather
             // than the plain GPS one.
-            containerBuilder.RegisterType<TemperatureEquipmentValidation>().Keyed<IOpenApiValidation>(ValidationType.Temperature);
+            containerBuilder.RegisterType<TemperatureEquipmentValidation>().Keyed<IOpenApiValidation>(ValidationType.TemperatureEquipment);
             containerBuilder.RegisterType<DriverValidation>().Keyed<IOpenApiValidation>(ValidationType.Driver);
         }
     }

@@ -1,5 +1,4 @@
 using Autofac;
-using Quantum.FrameWorkCore.Cache;
 using Quantum.FrameWorkCore.EFEx.DynamicSearch;
 using Quantum.FrameWorkCore.UserSession;
 using Quantum.FrameWorkCore.WebUI.AttributeTool;
