@@ -48,7 +48,7 @@ namespace Quantum.FrameWorkCore.WCFEx.ToApi.Client
     /// <summary>
     /// Forwards each call by operation name and parameter types; ref arguments come back.
     /// </summary>
-    public class RemoteClient : DispatchProxy
+    internal class RemoteClient : DispatchProxy
     {
         internal Type Contract { get; set; }
 
