@@ -84,7 +84,7 @@ namespace SCM.Mobile.Service.StandIn
         }
 
         /// <summary>
-        /// One step per value of the status type.
+        /// One step per value of the status type; the key values narrow nothing.
         /// </summary>
         public List<StatusBarPara> GetStatusBarParas(string statusType, object[] keyValue)
         {
