@@ -72,6 +72,10 @@ namespace SCM.Tests
             Assert.Equal(("EQ01", "TRK01", "沪A00001"), (request.EQUIPMENT_GID, request.EQUIPMENT_ID, request.LICENSE_PLATE_NO));
             Assert.Equal(("D01", "13800000001", "张三"), (request.DRIVER_ACCOUNT_ID, request.DRIVER_PHONE, request.DRIVER_NAME));
             Assert.Null(request.TRAILER_PLATE_NO);
+
+            server.Drivers.Add(new DriverMstQueryDTO { ACCOUNT_ID = "D02", DRIVER_NAME = "李四", PHONE = "13800000001", SP_GID = "SP02" });
+            var sharedPhone = new DispatchRequest { AUTO_FILL_DOMAIN = true, DRIVER_PHONE = "13800000001" };
+            Assert.Contains("匹配到多条数据", Assert.Single(sharedPhone.ToMobileValid().Validators).ErrorMessage);
         }
 
         [Fact]

@@ -83,13 +83,13 @@ namespace SCM.Contract.Mobile.IService.Validation.Extensions
                     return _validationFactory.GetValidator(ValidationType.Container).ContainerCheck(idValue, domainValue);
                 //车头验证
                 case ValidationType.Truck:
-                    return _validationFactory.GetValidator(ValidationType.Truck).TruckCheck(idValue, domainValue);
+                    return _validationFactory.GetValidator(ValidationType.Truck).TruckCheck(idValue);
                 //温度设备校验
                 case ValidationType.TemperatureEquipment:
                     return _validationFactory.GetValidator(ValidationType.TemperatureEquipment).TemperatureEquipmentCheck(idValue, domainValue);
                 //司机校验
                 case ValidationType.Driver:
-                    return _validationFactory.GetValidator(ValidationType.Driver).DriverCheck(idValue, domainValue);
+                    return _validationFactory.GetValidator(ValidationType.Driver).DriverCheck(idValue);
                 default:
                     // An unmapped validation type aborts the whole call instead of adding a field
                     // error.
