@@ -3,6 +3,7 @@ using SCM.Contract.Mobile.IService.Proxy;
 using SCM.Mobile.Service.IService;
 using System;
 using System.Linq;
+using System.ServiceModel.Description;
 using Xunit;
 
 namespace SCM.Tests
@@ -16,6 +17,7 @@ namespace SCM.Tests
             server.Settings.Add(new SysSettingQueryDTO { TTID = "T1", SETTING_VALUE = "Y" });
 
             Assert.IsAssignableFrom<IDriverLoginService>(DriverLoginServiceProxy.GetInstance());
+            Assert.Equal(nameof(IDriverLoginService), ContractDescription.GetContract(typeof(IDriverLoginService)).Name);
             Assert.IsAssignableFrom<IMobileGpsService>(MobileGpsServiceProxy.GetInstance());
             Assert.IsAssignableFrom<IMobileShipmentService>(MobileShipmentServiceProxy.GetInstance());
             Assert.IsAssignableFrom<ITruckMstService>(TruckMstServiceProxy.GetInstance());

@@ -3,6 +3,7 @@ using System.ServiceModel;
 
 namespace SCM.Mobile.Service.IService
 {
+    [ServiceContract]
     public interface IDriverLoginService
     {
         /// <summary>
