@@ -62,7 +62,6 @@ namespace SCM.Contract.Mobile.IService.Validation.Extensions
             result.Validators = validatorFields;
             return result;
         }
-        #region MissingMethod
         /*函数说明:根据SCM校验ID并匹配数据
            */
         private static dynamic ValidAction(ValidationType nowValidType, ValidatorFactory _validationFactory, string idValue, string domainValue)
@@ -96,6 +95,5 @@ namespace SCM.Contract.Mobile.IService.Validation.Extensions
                     throw new Exception("暂不支持的类型");
             }
         }
-        #endregion
     }
 }
